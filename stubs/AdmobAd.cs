@@ -1,17 +1,14 @@
-// Stand-in for the AdMob plug-in: it shows no ad and prints each call.
+// Stand-in for the AdMob plug-in: it shows no ad, it prints each call.
 using System;
 
 public class AdmobAd
 {
 	public enum BannerAdType { SmartAd_Portrait, SmartAd_Landscape, IABBanner_468x60 }
-
 	public enum AdLayout { BOTTOM_CENTER, BOTTOM_RIGHT }
-
-	static AdmobAd instance = new AdmobAd();
 
 	public static AdmobAd Instance()
 	{
-		return instance;
+		return new AdmobAd();
 	}
 
 	public void Init(string adUnitId)

@@ -1,4 +1,4 @@
-// Stand-in for NGUI: the button and texture widgets, which draw nothing.
+// Stand-in for NGUI's widgets; they draw nothing.
 using UnityEngine;
 
 public class UIButton : MonoBehaviour

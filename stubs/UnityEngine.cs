@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: what the scripts call, run at once; it draws nothing.
+// Stand-in for the Unity engine: it runs the scripts at once and draws nothing.
 using System;
 using System.Buffers.Binary;
 using System.Collections;
@@ -55,9 +55,7 @@ public class GameObject : Object
 	{
 		foreach (Component component in components.ToArray())
 		{
-			MethodInfo method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			if (method != null)
-				method.Invoke(component, null);
+			component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(component, null);
 		}
 	}
 }
@@ -73,8 +71,7 @@ public class MonoBehaviour : Component
 	{
 		while (routine.MoveNext())
 		{
-			WaitForSeconds wait = routine.Current as WaitForSeconds;
-			if (wait != null)
+			if (routine.Current is WaitForSeconds wait)
 				Thread.Sleep(TimeSpan.FromSeconds(wait.seconds));
 		}
 	}
@@ -110,16 +107,13 @@ public class WWW
 
 public class Texture
 {
-	public int width;
-	public int height;
+	public int width, height;
 }
 
 public class Texture2D : Texture
 {
 	public Texture2D(int width, int height, TextureFormat format, bool mipmap)
 	{
-		this.width = width;
-		this.height = height;
 	}
 }
 
@@ -136,8 +130,7 @@ public class Shader
 
 public static class Screen
 {
-	public static int width;
-	public static int height;
+	public static int width, height;
 }
 
 public struct Vector3

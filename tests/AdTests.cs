@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -26,8 +25,21 @@ public class AdTests
 	[Fact]
 	public void UpdateDestroysTheBannerAfterItsWait()
 	{
-		Stopwatch watch = Stopwatch.StartNew();
+		DateTime start = DateTime.Now;
 		Assert.Equal("AdMob banner destroyed\n", Send(Example.Ads(0), "Update"));
-		Assert.True(watch.Elapsed.TotalSeconds > 7.9);
+		Assert.True(DateTime.Now - start > TimeSpan.FromSeconds(7.9));
+	}
+
+	[Fact]
+	public void HouseAdShowsItsBannerAndOpensItsLink()
+	{
+		AdServer.Start(8081);
+		GameObject root = new GameObject("UI Root");
+		GameObject button = Example.HouseAd(root);
+		button.SendMessage("Start");
+		Texture banner = button.GetComponent<UITexture>().material.mainTexture;
+		Assert.Equal("housead", root.transform.name);
+		Assert.Equal("320x50", banner.width + "x" + banner.height);
+		Assert.Contains("OpenURL http://advertiser.example/YOUR_BANNER_ID", Send(button, "OnClick"));
 	}
 }

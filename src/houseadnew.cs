@@ -48,6 +48,7 @@ public class houseadnew : MonoBehaviour
 		WWW www = new WWW("http://ads.example/md.request.php?s="+bannerid+"&o=823152daa9ed71f2&rt=android_app&u=Mozilla&o2=null&t=0&connection_type=null&listads=&c.mraid=1&sdk=banner&u_wv=MozillaAndroid");
 		yield return www;
 		string[] arr = www.text.Split (new string[] { "-vg-" }, System.StringSplitOptions.None);
+		if (arr.Length < 3) yield break;
 		bannerurl = arr[1].ToString();
 
 

@@ -55,7 +55,7 @@ public class GameObject : Object
 	{
 		foreach (Component component in components.ToArray())
 		{
-			component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(component, null);
+			component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(component, null);
 		}
 	}
 }

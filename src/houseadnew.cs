@@ -65,7 +65,7 @@ public class houseadnew : MonoBehaviour
 		newObjectWidth =  bwidth ;
 		newObjectHeight =  bheight ;
 
-		Vector3 scale = new Vector3((float)(Screen.width/800),(float)(Screen.height/600), 1.0f);
+		Vector3 scale = new Vector3(Screen.width/800,Screen.height/600, 1.0f);
 			 
 			 
 		 

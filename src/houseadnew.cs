@@ -49,10 +49,10 @@ public class houseadnew : MonoBehaviour
 		yield return www;
 		string[] arr = www.text.Split (new string[] { "-vg-" }, System.StringSplitOptions.None);
 		if (arr.Length < 3) yield break;
-		bannerurl = arr[1].ToString();
+		bannerurl = arr[1];
 
 
-		www = new WWW(arr[2].ToString());		
+		www = new WWW(arr[2]);		
 		bannerimg = new Texture2D(300, 250, TextureFormat.RGB24, false);
         
 		yield return www;

@@ -65,7 +65,7 @@ public class advertisementigame : MonoBehaviour {
 		{
 			if (GetDeviceDefaultOrientation() == 0)
 			{
-				StartCoroutine(MyLoadLevel(8.0f));
+				StartCoroutine(DestroyBannerAfter(8.0f));
 				 
 			}
 
@@ -73,7 +73,7 @@ public class advertisementigame : MonoBehaviour {
 	
 	}
 	
-	IEnumerator MyLoadLevel(float delay) 
+	IEnumerator DestroyBannerAfter(float delay) 
 	{
 	        yield return new WaitForSeconds(delay);
 			AdmobAd.Instance().DestroyBannerAd();

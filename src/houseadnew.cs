@@ -86,11 +86,11 @@ public class houseadnew : MonoBehaviour
 	IEnumerator makeclick()
 	{
 		 
-		WWW wwwblank = new WWW(bannerurl+"&givelink=1");
+		WWW wwwlink = new WWW(bannerurl+"&givelink=1");
 		
-		yield return wwwblank; 
+		yield return wwwlink; 
 		 
-		 Application.OpenURL( wwwblank.text );
+		 Application.OpenURL( wwwlink.text );
 		 
 			 
 	}
